@@ -64,7 +64,7 @@ namespace HutongGames.PlayMaker.Actions
 			{
 				timer += Time.deltaTime;
 			}
-			countdown = time.Value - timer;
+			countdown = Mathf.Max (time.Value - timer, 0f);
 			mins = (int)Mathf.Floor (countdown / 60);
 			// Fractions are dropped, so 75.9 seconds left shows as "01:15".
 			secs = (int)countdown - mins * 60;
