@@ -16,6 +16,7 @@ public class NguiSetSliderValue : FsmStateAction {
 		go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 
 			if (go == null ){
+				Finish();
 				return;
 		}
 			

@@ -14,12 +14,13 @@ public class NguiSetSpriteName : FsmStateAction {
 	public FsmString spriteName;
 	
 	/// <summary>
-	/// Runs once. When the owner target resolves to null it returns before calling Finish.
+	/// Runs once. When the owner target resolves to null it finishes without writing.
 	/// </summary>
 	public override void OnEnter(){
 		
 		GameObject go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 		if (go == null ){
+			Finish();
 			return;
 		}
 		

@@ -317,7 +317,7 @@ public class ActionTests
 	}
 
 	[Fact]
-	public void OneShotActionsWithoutTargetDoNothing()
+	public void ActionsWithoutTargetJustFinish()
 	{
 		FsmStateAction[] actions =
 		{
@@ -326,9 +326,10 @@ public class ActionTests
 			new NguiSetButtonAllColors(), new NguiSetCheckbox(), new NguiSetInputText(),
 			new NguiSetLabelText(), new NguiSetNormalSprite(), new NguiSetPanelClipping(),
 			new NguiSetPopupSelection(), new ParticlePlay(), new ParticleStop(),
-			new NguiSetSliderValue(), new NguiSetSpriteName(), new NguiClockCountdown()
+			new NguiSetSliderValue(), new NguiSetSpriteName(), new NguiClockCountdown(),
+			new RotateTodirection()
 		};
 		Start(null, actions);
-		Assert.All(actions, action => Assert.False(action.Finished));
+		Assert.All(actions, action => Assert.True(action.Finished));
 	}
 }

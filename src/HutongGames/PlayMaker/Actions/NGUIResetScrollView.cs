@@ -18,6 +18,7 @@ namespace HutongGames.PlayMaker.Actions
 			go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 			if (go == null)
 			{
+				Finish();
 				return;
 			}
 			

@@ -38,6 +38,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			GameObject go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 			if (go == null) {
+				Finish ();
 				return;
 			}
 			// A zero or negative duration fires finishEvent at once and never writes the label.

@@ -20,6 +20,7 @@ namespace HutongGames.PlayMaker.Actions
             GameObject go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
             if (go == null)
             {
+                Finish();
                 return;
             }
 

@@ -17,6 +17,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 			if (go == null) {
+				Finish ();
 				return;
 			}
 			UISlider = go.GetComponent<UISlider>();

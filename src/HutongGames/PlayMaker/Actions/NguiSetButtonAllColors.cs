@@ -24,6 +24,7 @@ namespace HutongGames.PlayMaker.Actions
 			GameObject go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 			if (go == null)
 			{
+				Finish();
 				return;
 			}
 			

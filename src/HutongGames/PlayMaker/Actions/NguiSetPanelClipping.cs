@@ -21,6 +21,7 @@ namespace HutongGames.PlayMaker.Actions
 			GameObject go = Fsm.GetOwnerDefaultTarget(NGUIGameObject);
 			if (go == null)
 			{
+				Finish();
 				return;
 			}
 			

@@ -21,6 +21,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			GameObject go = Fsm.GetOwnerDefaultTarget(GameObject);
 			if (go == null ){
+				Finish();
 				return;
 			}
 			
@@ -52,6 +53,7 @@ namespace HutongGames.PlayMaker.Actions
 		{
 			GameObject go = Fsm.GetOwnerDefaultTarget(GameObject);
 			if (go == null ){
+				Finish();
 				return;
 			}
 			
@@ -93,6 +95,9 @@ namespace HutongGames.PlayMaker.Actions
 		void translate()
 		{
 			var go = Fsm.GetOwnerDefaultTarget(gameObject);
+			if (go == null ){
+				return;
+			}
 
 			// Assigning transform.up turns the object so its local Y axis points along direction.
 			go.transform.up = direction.Value;
