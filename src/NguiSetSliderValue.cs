@@ -23,7 +23,7 @@ public class NguiSetSliderValue : FsmStateAction {
 		// The slider is looked up once here and reused by every later update.
 		UISlider = go.GetComponent<UISlider>();
 		
-		Dothis();
+		DoNguiSetSliderValue();
 		
 		
 		// Finishes after one write unless everyFrame is set; then OnUpdate keeps copying the
@@ -35,10 +35,10 @@ public class NguiSetSliderValue : FsmStateAction {
 	}
 	
 	public override void OnUpdate(){
-		Dothis();
+		DoNguiSetSliderValue();
 	}
 	
-	void Dothis(){
+	void DoNguiSetSliderValue(){
 		UISlider.value = value.Value;
 	}
 }

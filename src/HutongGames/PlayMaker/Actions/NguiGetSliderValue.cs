@@ -21,7 +21,7 @@ namespace HutongGames.PlayMaker.Actions
 				return;
 			}
 			UISlider = go.GetComponent<UISlider>();
-			Dothis();
+			DoNguiGetSliderValue();
 			// Reads once on entry; with everyFrame the action stays running and OnUpdate copies
 			// the slider value each frame.
 			if(!everyFrame){
@@ -30,10 +30,10 @@ namespace HutongGames.PlayMaker.Actions
 		}
 		public override void OnUpdate()
 		{
-			Dothis();
+			DoNguiGetSliderValue();
 		}
 
-		private void Dothis()
+		private void DoNguiGetSliderValue()
 		{
 			value.Value = UISlider.value;
 		}

@@ -17,10 +17,10 @@ namespace HutongGames.PlayMaker.Actions
                 return;
             }
 
-            UIGrid toggle = go.GetComponent<UIGrid>();
+            UIGrid grid = go.GetComponent<UIGrid>();
             // Re-lays out the grid's children immediately, such as after items were added or
             // removed at runtime.
-            toggle.Reposition();
+            grid.Reposition();
             Finish();
         }
 

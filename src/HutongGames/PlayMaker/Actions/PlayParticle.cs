@@ -92,7 +92,7 @@ namespace HutongGames.PlayMaker.Actions
 			angles = null;
 		}
 		
-		void translate()
+		void rotate()
 		{
 			var go = Fsm.GetOwnerDefaultTarget(gameObject);
 			if (go == null ){
@@ -105,7 +105,7 @@ namespace HutongGames.PlayMaker.Actions
 		
 		public override void OnEnter()
 		{
-			translate();
+			rotate();
 			
 			// Rotates once on enter; with everyFrame set it keeps re-aiming in OnUpdate.
 			if (!everyFrame)
@@ -116,7 +116,7 @@ namespace HutongGames.PlayMaker.Actions
 		
 		public override void OnUpdate()
 		{
-			translate();
+			rotate();
 		}
 	}
 }
