@@ -24,8 +24,6 @@ namespace HutongGames.PlayMaker.Actions
 		private float countdown;
 		private int mins;
 		private int secs;
-		private string text;
-		private int timei;
 		private UILabel _UILabel;
 		public override void Reset()
 		{
@@ -69,8 +67,7 @@ namespace HutongGames.PlayMaker.Actions
 			mins = (int)Mathf.Floor (countdown / 60);
 			// Fractions are dropped, so 75.9 seconds left shows as "01:15".
 			secs = (int)countdown - mins * 60;
-			text = mins.ToString ("00") + ":" + secs.ToString ("00");
-			_UILabel.text = text;
+			_UILabel.text = mins.ToString ("00") + ":" + secs.ToString ("00");
 
 			// finished?
 			if (timer >= time.Value) {

@@ -14,7 +14,6 @@ namespace HutongGames.PlayMaker.Actions
 		[RequiredField]
 		[Tooltip("Default Color")]
 		public FsmColor allColor;
-		private GameObject targetObject;
 		
 		
         
@@ -34,10 +33,9 @@ namespace HutongGames.PlayMaker.Actions
 			b.defaultColor = allColor.Value;
 			b.hover = allColor.Value;
 			b.pressed = allColor.Value;
-			targetObject = b.tweenTarget;
 			
 			// The tween target must have a UISprite, which is recoloured directly too.
-			UISprite sprite = targetObject.GetComponent<UISprite>();
+			UISprite sprite = b.tweenTarget.GetComponent<UISprite>();
 			sprite.color = allColor.Value;
 			
 			Finish();
